@@ -34,12 +34,11 @@ namespace Verup16.Tests
             Write(Preset + "CCUA.pre15", 500);
         }
 
-        byte[] Write(string name, int length)
+        void Write(string name, int length)
         {
             var data = new byte[length];
             random.NextBytes(data);
             File.WriteAllBytes(name, data);
-            return data;
         }
 
         string Upload()
