@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 namespace Verup16.Preset.V15
 {
     /// <summary>
-    /// Records that Form2.cs nests. The files give none of their fields, so each holds none.
+    /// Records that Records.cs nests. Their fields are not given, so each holds none.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct StTopology
