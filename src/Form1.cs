@@ -40,26 +40,17 @@ namespace Verup16
         /// Each file path joins the version 15 base, a folder resource and a file name. The list
         /// keeps the array order: boot, update, firmware, system, then preset.
         /// </summary>
-        public override List<VerupForm.UploadFileAttribute> MakeUpdatefileList()
+        public override List<UploadFileAttribute> MakeUpdatefileList()
         {
-            List<VerupForm.UploadFileAttribute> list;
-
-            list = new List<VerupForm.UploadFileAttribute>();
-
-            VerupForm.UploadFileAttribute[] uFile = new VerupForm.UploadFileAttribute[]{
-                new UploadFileAttribute(){Name = Verup16.Properties.Resources.base15 + Verup16.Properties.Resources.baseUpdate + Verup16.Properties.Resources.bootfile, Start = 0, End = 1, Type = "vu"},
-                new UploadFileAttribute(){Name = Verup16.Properties.Resources.base15 + Verup16.Properties.Resources.baseUpdate + Verup16.Properties.Resources.updatefile, Start=14 , End = 21, Type = "vu" },
-                new UploadFileAttribute(){Name = Verup16.Properties.Resources.base15 + Verup16.Properties.Resources.baseUpdate + Verup16.Properties.Resources.firmwarefile, Start=32 , End = 134, Size = 6750208, Type = "vu"},
-                new UploadFileAttribute(){Name = Verup16.Properties.Resources.base15 + Verup16.Properties.Resources.basePreset + Verup16.Properties.Resources.sys15, Start= 2, End = 7, Type = "vu"},
-                new UploadFileAttribute(){Name = Verup16.Properties.Resources.base15 + Verup16.Properties.Resources.basePreset + Verup16.Properties.Resources.pre15, Start = 8, End = 10, Type = "vu"}
+            UploadFileAttribute[] uFile = new UploadFileAttribute[]{
+                new UploadFileAttribute(){Name = Properties.Resources.base15 + Properties.Resources.baseUpdate + Properties.Resources.bootfile, Start = 0, End = 1, Type = "vu"},
+                new UploadFileAttribute(){Name = Properties.Resources.base15 + Properties.Resources.baseUpdate + Properties.Resources.updatefile, Start=14 , End = 21, Type = "vu" },
+                new UploadFileAttribute(){Name = Properties.Resources.base15 + Properties.Resources.baseUpdate + Properties.Resources.firmwarefile, Start=32 , End = 134, Size = 6750208, Type = "vu"},
+                new UploadFileAttribute(){Name = Properties.Resources.base15 + Properties.Resources.basePreset + Properties.Resources.sys15, Start= 2, End = 7, Type = "vu"},
+                new UploadFileAttribute(){Name = Properties.Resources.base15 + Properties.Resources.basePreset + Properties.Resources.pre15, Start = 8, End = 10, Type = "vu"}
             };
 
-            Array.ForEach(uFile, n =>
-            {
-                list.Add(n);
-            });
-
-            return list;
+            return new List<UploadFileAttribute>(uFile);
         }
         /// <summary>
         /// Starts the transfer as if button1 had been clicked, so it runs the same handler as a
